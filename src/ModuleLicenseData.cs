@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 
 namespace MotoCoderQuery
@@ -298,6 +299,27 @@ namespace MotoCoderQuery
     {"LECM-5566-210-065-143x", new List<string>{"StandardModules" } },
     {"LECM-5566-210-065-144x", new List<string>{"StandardModules" } },
 };
+
+        /// <summary>
+        /// The licence rule: returns null when module may be used, else why not. While
+        /// AllowReleasedModulesOnly, a name outside Released is refused. A Restricted name needs a
+        /// feature beyond the standard licence, which nothing here can grant, so it is always refused.
+        /// </summary>
+        public static string Refusal(string module)
+        {
+            if (AllowReleasedModulesOnly && Array.IndexOf(Released, module) < 0)
+            {
+                return "Module " + module + " is not released.";
+            }
+            if (Restricted.Contains(module))
+            {
+                List<string> features;
+                ModuleFeatureXref.TryGetValue(module, out features);
+                return "Module " + module + " is restricted: it needs a licence feature beyond the standard one"
+                    + (features == null ? "." : " (" + String.Join(", ", features) + ").");
+            }
+            return null;
+        }
 
     }
 }
