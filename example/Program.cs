@@ -1,0 +1,21 @@
+using System;
+
+namespace MotoCoderQuery.Example
+{
+    /// <summary>
+    /// Prints each usable module of the installation named by MOTOCODER_DIR with its family.
+    /// </summary>
+    public static class Program
+    {
+        public static void Main()
+        {
+            Environment environment = new Environment();
+            ModuleQuery modules = new ModuleQuery(environment) { ModulePattern = "*" };
+            foreach (String module in modules.Run().Split('\n', StringSplitOptions.RemoveEmptyEntries))
+            {
+                TextNodeQuery family = new TextNodeQuery(environment) { Module = module, XPath = "/*/Family" };
+                Console.WriteLine(module + ": " + family.Run());
+            }
+        }
+    }
+}
