@@ -13,7 +13,7 @@ namespace MotoCoderQuery.Example
             ModuleQuery modules = new ModuleQuery(environment) { ModulePattern = "*" };
             foreach (String module in modules.Run().Split('\n', StringSplitOptions.RemoveEmptyEntries))
             {
-                TextNodeQuery family = new TextNodeQuery(environment) { Module = module, XPath = "/*/Family" };
+                ModuleFamilyQuery family = new ModuleFamilyQuery(environment) { Module = module };
                 Console.WriteLine(module + ": " + family.Run());
             }
         }
